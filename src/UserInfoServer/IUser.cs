@@ -1,0 +1,9 @@
+namespace UserInfo
+{
+    public interface IUser
+    {
+        string GetLoginUserJson();
+
+        string GetRoleInfoJson();
+    }
+}
